@@ -13,7 +13,11 @@ namespace Hippo.Tests
     {
         private static FormHippoAnswerer ShowAnswerer(params string[] questions)
         {
-            var exams = TestExams.Load(TestExams.Xml("2015", questions));
+            return ShowAnswerer(TestExams.Load(TestExams.Xml("2015", questions)));
+        }
+
+        private static FormHippoAnswerer ShowAnswerer(HippoExam exams)
+        {
             exams.HandOutExams(50, new List<string>(), new List<int>(), false, false);
             var answerer = new FormHippoAnswerer();
             answerer.Show();
@@ -74,9 +78,7 @@ namespace Hippo.Tests
             var picture = new MemoryStream();
             new Bitmap(30, 20).Save(picture, ImageFormat.Png);
             ques.Exhibit = picture.ToArray();
-            exams.HandOutExams(50, new List<string>(), new List<int>(), false, false);
-            var answerer = new FormHippoAnswerer();
-            answerer.Show();
+            var answerer = ShowAnswerer(exams);
 
             TestExams.Find<Button>(answerer, "btnExhibit").PerformClick();
             var exhibiter = Application.OpenForms.OfType<FormHippoExhibiter>().Single();
