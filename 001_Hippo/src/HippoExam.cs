@@ -191,6 +191,7 @@ namespace Hippo
             }
             catch (Exception)
             {
+                poolQuesFull_.Sort();
                 return poolQuesFull_.Count;
             }
             finally
@@ -221,81 +222,90 @@ namespace Hippo
             string strCorrect, numChoice;
             int countAdded = 0;
 
-            while (reader.Read())
+            try
             {
-                if (reader.NodeType == XmlNodeType.Element)
+                while (reader.Read())
                 {
-                    #region 要素の開き
+                    if (reader.NodeType == XmlNodeType.Element)
+                    {
+                        #region 要素の開き
                     
-                    if (reader.Name == Xmls.Exams)
-                    {
-                        yearHeld = reader.GetAttribute(Xmls.Year);
-                    }
-                    else if (reader.Name == Xmls.Question)
-                    {
-                        hippoQues = new HippoQues();
-                        hippoQues.Year = yearHeld;
-                        hippoQues.NumQues = reader.GetAttribute(Xmls.Number);
-                        if (int.TryParse(reader.GetAttribute(Xmls.Category),
-                            out numCategory))
+                        if (reader.Name == Xmls.Exams)
                         {
-                            hippoQues.CodeCategory = numCategory;
+                            yearHeld = reader.GetAttribute(Xmls.Year);
                         }
-                        else
+                        else if (reader.Name == Xmls.Question)
                         {
-                            hippoQues.CodeCategory = -1;
-                        }
+                            hippoQues = new HippoQues();
+                            textChoice1 = string.Empty;
+                            textChoice2 = string.Empty;
+                            textChoice3 = string.Empty;
+                            textChoice4 = string.Empty;
+                            hippoQues.Year = yearHeld;
+                            hippoQues.NumQues = reader.GetAttribute(Xmls.Number);
+                            if (int.TryParse(reader.GetAttribute(Xmls.Category),
+                                out numCategory))
+                            {
+                                hippoQues.CodeCategory = numCategory;
+                            }
+                            else
+                            {
+                                hippoQues.CodeCategory = -1;
+                            }
 
-                        strCorrect = reader.GetAttribute(Xmls.Correct);
-                        hippoQues.SalvageCorrect(strCorrect);
-                    } 
-                    else if (reader.Name == Xmls.Statement)
-                    {
-                        hippoQues.Statement = reader.ReadString();
-                    } 
-                    else if (reader.Name == Xmls.Choice)
-                    {
-                        numChoice = reader.GetAttribute(Xmls.Number);
-                        if (numChoice == Xmls.Number1)
+                            strCorrect = reader.GetAttribute(Xmls.Correct);
+                            hippoQues.SalvageCorrect(strCorrect);
+                        } 
+                        else if (reader.Name == Xmls.Statement)
                         {
-                            textChoice1 = reader.ReadString();
-                        }
-                        else if (numChoice == Xmls.Number2)
+                            hippoQues.Statement = reader.ReadString();
+                        } 
+                        else if (reader.Name == Xmls.Choice)
                         {
-                            textChoice2 = reader.ReadString();
+                            numChoice = reader.GetAttribute(Xmls.Number);
+                            if (numChoice == Xmls.Number1)
+                            {
+                                textChoice1 = reader.ReadString();
+                            }
+                            else if (numChoice == Xmls.Number2)
+                            {
+                                textChoice2 = reader.ReadString();
+                            }
+                            else if (numChoice == Xmls.Number3)
+                            {
+                                textChoice3 = reader.ReadString();
+                            }
+                            else if (numChoice == Xmls.Number4)
+                            {
+                                textChoice4 = reader.ReadString();
+                            }
                         }
-                        else if (numChoice == Xmls.Number3)
-                        {
-                            textChoice3 = reader.ReadString();
-                        }
-                        else if (numChoice == Xmls.Number4)
-                        {
-                            textChoice4 = reader.ReadString();
-                        }
+                        #endregion 要素の開き
                     }
-                    #endregion 要素の開き
-                }
-                else if (reader.NodeType == XmlNodeType.EndElement)
-                {
-                    #region 要素の閉じ
-
-                    if (reader.Name == Xmls.Question)
+                    else if (reader.NodeType == XmlNodeType.EndElement)
                     {
-                        hippoQues.Choice(
-                            textChoice1, textChoice2, textChoice3, textChoice4);
+                        #region 要素の閉じ
 
-                        if (!poolQuesFull_.Contains(hippoQues))
+                        if (reader.Name == Xmls.Question)
                         {
-                            // 問題プールに同じ問題が無い場合に、新規登録
-                            poolQuesFull_.Add(hippoQues);
-                            countAdded++;
+                            hippoQues.Choice(
+                                textChoice1, textChoice2, textChoice3, textChoice4);
+
+                            if (!poolQuesFull_.Contains(hippoQues))
+                            {
+                                // 問題プールに同じ問題が無い場合に、新規登録
+                                poolQuesFull_.Add(hippoQues);
+                                countAdded++;
+                            }
                         }
+                        #endregion 要素の閉じ
                     }
-                    #endregion 要素の閉じ
                 }
             }
-
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
             
             return countAdded;
         }
@@ -407,7 +417,7 @@ namespace Hippo
                 return ((MemoryStream) writerExams.BaseStream).ToArray();
             }
             catch (Exception) {
-                return null;
+                throw;
             }
             finally {
                 writerExams.Close();

@@ -87,7 +87,13 @@ namespace Hippo
                     LinearGradientMode.Horizontal);
 
                 g.FillRectangle(lgb, g.VisibleClipBounds);
+                lgb.Dispose();
+                g.Dispose();
 
+                if (lblJonathanning.Image != null)
+                {
+                    lblJonathanning.Image.Dispose();
+                }
                 lblJonathanning.Image = bmpJonathanning;
             }
             catch (Exception)
@@ -106,67 +112,77 @@ namespace Hippo
             string pathfileEncrypted)
         {
             BinaryReader reader = new BinaryReader(
-                File.Open(pathfileEncrypted, FileMode.Open));
+                File.Open(pathfileEncrypted, FileMode.Open, FileAccess.Read, FileShare.Read));
 
-            string phraseHead = Encoding.Default.GetString(
-                reader.ReadBytes(Contents.CodeMagic.Length));
-
-            byte[] bytesPlain = null;
-
-            if (phraseHead != Contents.CodeMagic)
+            try
             {
+                string phraseHead = Encoding.Default.GetString(
+                    reader.ReadBytes(Contents.CodeMagic.Length));
+
+                byte[] bytesPlain = null;
+
+                if (phraseHead != Contents.CodeMagic)
+                {
+                    reader.Close();
+                    reader.Dispose();
+                    reader = null;
+
+                    return bytesPlain;
+                }
+
+                AesManaged aes = new AesManaged();
+
+                // 暗号
+                int lengthKey = reader.ReadInt32();
+                byte[] keyCrypto = reader.ReadBytes(lengthKey);
+                // 読み込んだ順番に復号する為に先頭と末尾要素を入れ替え反転する
+                byte tempCrypto = keyCrypto[0];
+                keyCrypto[0] = keyCrypto[keyCrypto.Length - 1];
+                keyCrypto[keyCrypto.Length - 1] = tempCrypto;
+                Array.Reverse(keyCrypto);
+                // IV
+                int lenghtCrypto = reader.ReadInt32();
+                byte[] ivCrypto = reader.ReadBytes(lenghtCrypto);
+                // 読み込んだ順番に復号する為に先頭と末尾要素を入れ替え反転する
+                tempCrypto = ivCrypto[0];
+                ivCrypto[0] = ivCrypto[ivCrypto.Length - 1];
+                ivCrypto[ivCrypto.Length - 1] = tempCrypto;
+                Array.Reverse(ivCrypto);
+                // 暗号解除
+                ICryptoTransform decryptor = aes.CreateDecryptor(keyCrypto, ivCrypto);
+
+                CryptoStream crypto = new CryptoStream(
+                    reader.BaseStream, decryptor, CryptoStreamMode.Read);
+
+                bytesPlain = new byte[reader.BaseStream.Length
+                    - reader.BaseStream.Position];
+
+                // ファイルからファイルサイズ分を読み取って暗号解除する。
+                int n = crypto.Read(bytesPlain, 0, bytesPlain.Length);
+
+                // zipファイルの時にずれが発生するので、読み取った分に調整する。
+                Array.Resize(ref bytesPlain, n);
+
+                crypto.Close();
+                crypto.Dispose();
+                decryptor.Dispose();
+                decryptor = null;
+
                 reader.Close();
                 reader.Dispose();
                 reader = null;
 
+                aes.Dispose();
+
                 return bytesPlain;
             }
-
-            AesManaged aes = new AesManaged();
-
-            // 暗号
-            int lengthKey = reader.ReadInt32();
-            byte[] keyCrypto = reader.ReadBytes(lengthKey);
-            // 読み込んだ順番に復号する為に先頭と末尾要素を入れ替え反転する
-            byte tempCrypto = keyCrypto[0];
-            keyCrypto[0] = keyCrypto[keyCrypto.Length - 1];
-            keyCrypto[keyCrypto.Length - 1] = tempCrypto;
-            Array.Reverse(keyCrypto);
-            // IV
-            int lenghtCrypto = reader.ReadInt32();
-            byte[] ivCrypto = reader.ReadBytes(lenghtCrypto);
-            // 読み込んだ順番に復号する為に先頭と末尾要素を入れ替え反転する
-            tempCrypto = ivCrypto[0];
-            ivCrypto[0] = ivCrypto[ivCrypto.Length - 1];
-            ivCrypto[ivCrypto.Length - 1] = tempCrypto;
-            Array.Reverse(ivCrypto);
-            // 暗号解除
-            ICryptoTransform decryptor = aes.CreateDecryptor(keyCrypto, ivCrypto);
-
-            CryptoStream crypto = new CryptoStream(
-                reader.BaseStream, decryptor, CryptoStreamMode.Read);
-
-            bytesPlain = new byte[reader.BaseStream.Length
-                - reader.BaseStream.Position];
-
-            // ファイルからファイルサイズ分を読み取って暗号解除する。
-            int n = crypto.Read(bytesPlain, 0, bytesPlain.Length);
-
-            // zipファイルの時にずれが発生するので、読み取った分に調整する。
-            Array.Resize(ref bytesPlain, n);
-
-            crypto.Close();
-            crypto.Dispose();
-            decryptor.Dispose();
-            decryptor = null;
-
-            reader.Close();
-            reader.Dispose();
-            reader = null;
-
-            aes.Dispose();
-
-            return bytesPlain;
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
+            }
         }
 
         #endregion 試験の隠滅{2}
@@ -193,37 +209,48 @@ namespace Hippo
             BinaryWriter writer = new BinaryWriter(
                 File.Open(pathfileEncrypted, FileMode.Create));
 
-            CryptoStream cryptoEncryptSignature = new CryptoStream(
-                writer.BaseStream, encryptor, CryptoStreamMode.Write);
+            try
+            {
+                CryptoStream cryptoEncryptSignature = new CryptoStream(
+                    writer.BaseStream, encryptor, CryptoStreamMode.Write);
 
-            // 鍵と鍵生成に使ったIVを出力する。
-            writer.Write(Encoding.ASCII.GetBytes(Contents.CodeMagic));
-            // 暗号
-            // 書き込む順を逆順になるように入れ替え反転する
-            Array.Reverse(aesKey);
-            byte tempCrypto = aesKey[0];
-            aesKey[0] = aesKey[aesKey.Length - 1];
-            aesKey[aesKey.Length - 1] = tempCrypto;
-            writer.Write(aesKey.Length);
-            writer.Write(aesKey);
-            // ivCrypto
-            // 書き込む順を逆順になるように入れ替え反転する
-            Array.Reverse(aesIV);
-            tempCrypto = aesIV[0];
-            aesIV[0] = aesIV[aesIV.Length - 1];
-            aesIV[aesIV.Length - 1] = tempCrypto;
-            writer.Write(aesIV.Length);
-            writer.Write(aesIV);
+                // 鍵と鍵生成に使ったIVを出力する。
+                writer.Write(Encoding.ASCII.GetBytes(Contents.CodeMagic));
+                // 暗号
+                // 書き込む順を逆順になるように入れ替え反転する
+                Array.Reverse(aesKey);
+                byte tempCrypto = aesKey[0];
+                aesKey[0] = aesKey[aesKey.Length - 1];
+                aesKey[aesKey.Length - 1] = tempCrypto;
+                writer.Write(aesKey.Length);
+                writer.Write(aesKey);
+                // ivCrypto
+                // 書き込む順を逆順になるように入れ替え反転する
+                Array.Reverse(aesIV);
+                tempCrypto = aesIV[0];
+                aesIV[0] = aesIV[aesIV.Length - 1];
+                aesIV[aesIV.Length - 1] = tempCrypto;
+                writer.Write(aesIV.Length);
+                writer.Write(aesIV);
 
-            cryptoEncryptSignature.Write(valuePlain, 0, valuePlain.Length);
+                cryptoEncryptSignature.Write(valuePlain, 0, valuePlain.Length);
 
-            cryptoEncryptSignature.Close();
-            cryptoEncryptSignature.Dispose();
-            cryptoEncryptSignature = null;
-            encryptor.Dispose();
-            encryptor = null;
-            writer.Close();
-            writer.Dispose();
+                cryptoEncryptSignature.Close();
+                cryptoEncryptSignature.Dispose();
+                cryptoEncryptSignature = null;
+                encryptor.Dispose();
+                encryptor = null;
+                writer.Close();
+                writer.Dispose();
+                writer = null;
+            }
+            finally
+            {
+                if (writer != null)
+                {
+                    writer.Close();
+                }
+            }
         }
 
         #endregion 試験の発掘{1}

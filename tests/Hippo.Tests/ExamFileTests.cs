@@ -60,7 +60,9 @@ namespace Hippo.Tests
         public void SampleExamFileOpensAsTheProgramOpensIt()
         {
             var exams = TestExams.Load();
-            Assert.True(exams.SalvageExams(HippoFunctions.SalvageExamsFile(SettingsDefault.PathFileExams)) >= 12);
+            // 試験ファイルを他が読み取り中でも開ける
+            using (File.OpenRead(SettingsDefault.PathFileExams))
+                Assert.True(exams.SalvageExams(HippoFunctions.SalvageExamsFile(SettingsDefault.PathFileExams)) >= 12);
             Assert.False(string.IsNullOrEmpty(exams.Caption));
             Assert.Equal(new[] { "2015", "2014" }, exams.Years());
             Assert.Equal(3, exams.Category().Count);
