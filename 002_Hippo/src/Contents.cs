@@ -800,10 +800,10 @@ namespace Hippo
             }
             catch (Exception)
             {
-                // On a read failure, the questions fully read so far stay in the pool and their
-                // count is returned. The half-read question is dropped, and the Sort below is
-                // skipped, so the partial pool keeps file order. The finally block still closes
-                // the reader.
+                // On a read failure, the questions fully read so far stay in the pool, sorted as
+                // below, and their count is returned. The half-read question is dropped. The
+                // finally block still closes the reader.
+                poolQuesFull_.Sort();
                 return poolQuesFull_.Count;
             }
             finally
@@ -841,92 +841,101 @@ namespace Hippo
             // Only questions actually added are counted. A question equal to one already in the
             // pool is neither added nor counted.
             int seqMakingKernel = 0;
-            while (dscExams.Read())
+            try
             {
-                if (dscExams.NodeType == XmlNodeType.Element)
+                while (dscExams.Read())
                 {
-                    // The year comes from the root element's attribute and is applied to every
-                    // question read after it. GetAttribute gives null when the attribute is
-                    // absent.
-                    if (dscExams.Name == Xmls.Exams)
+                    if (dscExams.NodeType == XmlNodeType.Element)
                     {
-                        // 問題単体の出題年をルートノードから取得します。
-                        optYear = dscExams.GetAttribute(Xmls.Year);
-                    }
-                    else if (dscExams.Name == Xmls.Question)
-                    {
-                        // 問題ノードから問題番号、解答番号を取得します。
-                        hippoQues = new HippoQues();
-                        hippoQues.Year = optYear;
-                        hippoQues.NumQues = dscExams.GetAttribute(Xmls.Number);
+                        // The year comes from the root element's attribute and is applied to every
+                        // question read after it. GetAttribute gives null when the attribute is
+                        // absent.
+                        if (dscExams.Name == Xmls.Exams)
+                        {
+                            // 問題単体の出題年をルートノードから取得します。
+                            optYear = dscExams.GetAttribute(Xmls.Year);
+                        }
+                        else if (dscExams.Name == Xmls.Question)
+                        {
+                            // 問題ノードから問題番号、解答番号を取得します。
+                            hippoQues = new HippoQues();
+                            optChoice1 = string.Empty;
+                            optChoice2 = string.Empty;
+                            optChoice3 = string.Empty;
+                            optChoice4 = string.Empty;
+                            hippoQues.Year = optYear;
+                            hippoQues.NumQues = dscExams.GetAttribute(Xmls.Number);
 
-                        // 分類番号は空白の場合があるので、int型に変換します。
-                        int optParseIntCategory = 0;
-                        // TryParse fails on null, empty or non-numeric text. -1 then marks the
-                        // question as uncategorised, which is the value CategoryAt and
-                        // SalvageNoCategoryQues look for.
-                        if (int.TryParse(dscExams.GetAttribute(Xmls.Category), out optParseIntCategory))
-                        {
-                            hippoQues.CodeCategory = optParseIntCategory;
-                        }
-                        else
-                        {
-                            hippoQues.CodeCategory = -1;
-                        }
+                            // 分類番号は空白の場合があるので、int型に変換します。
+                            int optParseIntCategory = 0;
+                            // TryParse fails on null, empty or non-numeric text. -1 then marks the
+                            // question as uncategorised, which is the value CategoryAt and
+                            // SalvageNoCategoryQues look for.
+                            if (int.TryParse(dscExams.GetAttribute(Xmls.Category), out optParseIntCategory))
+                            {
+                                hippoQues.CodeCategory = optParseIntCategory;
+                            }
+                            else
+                            {
+                                hippoQues.CodeCategory = -1;
+                            }
 
-                        // 解答番号は空白の場合があるので、サブルーチンに任せます。
-                        var optCorrect = dscExams.GetAttribute(Xmls.Correct);
-                        hippoQues.SalvageCorrect(optCorrect);
+                            // 解答番号は空白の場合があるので、サブルーチンに任せます。
+                            var optCorrect = dscExams.GetAttribute(Xmls.Correct);
+                            hippoQues.SalvageCorrect(optCorrect);
+                        }
+                        else if (dscExams.Name == Xmls.Statement)
+                        {
+                            // 問題文を取得します。
+                            hippoQues.Statement = dscExams.ReadString();
+                        }
+                        else if (dscExams.Name == Xmls.Choice)
+                        {
+                            // 選択肢のブロックから番号毎に表現を取得します。
+                            var optNumber = dscExams.GetAttribute(Xmls.Number);
+                            // The four choice variables are reset at each question, so a question
+                            // without some numbered choice element keeps that choice empty. Choice
+                            // numbers other than 1 to 4 are ignored.
+                            if (optNumber == Xmls.Number1)
+                            {
+                                optChoice1 = dscExams.ReadString();
+                            }
+                            else if (optNumber == Xmls.Number2)
+                            {
+                                optChoice2 = dscExams.ReadString();
+                            }
+                            else if (optNumber == Xmls.Number3)
+                            {
+                                optChoice3 = dscExams.ReadString();
+                            }
+                            else if (optNumber == Xmls.Number4)
+                            {
+                                optChoice4 = dscExams.ReadString();
+                            }
+                        }
                     }
-                    else if (dscExams.Name == Xmls.Statement)
-                    {
-                        // 問題文を取得します。
-                        hippoQues.Statement = dscExams.ReadString();
-                    }
-                    else if (dscExams.Name == Xmls.Choice)
-                    {
-                        // 選択肢のブロックから番号毎に表現を取得します。
-                        var optNumber = dscExams.GetAttribute(Xmls.Number);
-                        // The four choice variables are not reset between questions. A question
-                        // without some numbered choice element keeps the text read for the
-                        // previous question. Choice numbers other than 1 to 4 are ignored.
-                        if (optNumber == Xmls.Number1)
-                        {
-                            optChoice1 = dscExams.ReadString();
-                        }
-                        else if (optNumber == Xmls.Number2)
-                        {
-                            optChoice2 = dscExams.ReadString();
-                        }
-                        else if (optNumber == Xmls.Number3)
-                        {
-                            optChoice3 = dscExams.ReadString();
-                        }
-                        else if (optNumber == Xmls.Number4)
-                        {
-                            optChoice4 = dscExams.ReadString();
-                        }
-                    }
-                }
 
-                // 問題ノードの終了時に選択肢を入力します。
-                else if (dscExams.NodeType == XmlNodeType.EndElement
-                    && dscExams.Name == Xmls.Question)
-                {
-                    // Choices are set only at the question's end tag, because the choice elements
-                    // arrive one by one inside it.
-                    hippoQues.Choice(optChoice1, optChoice2, optChoice3, optChoice4);
-
-                    // 問題単体の表現を指定する配列に格納します。
-                    if (!poolQuesFull_.Contains(hippoQues))
+                    // 問題ノードの終了時に選択肢を入力します。
+                    else if (dscExams.NodeType == XmlNodeType.EndElement
+                        && dscExams.Name == Xmls.Question)
                     {
-                        poolQuesFull_.Add(hippoQues);
-                        seqMakingKernel += 1;
+                        // Choices are set only at the question's end tag, because the choice elements
+                        // arrive one by one inside it.
+                        hippoQues.Choice(optChoice1, optChoice2, optChoice3, optChoice4);
+
+                        // 問題単体の表現を指定する配列に格納します。
+                        if (!poolQuesFull_.Contains(hippoQues))
+                        {
+                            poolQuesFull_.Add(hippoQues);
+                            seqMakingKernel += 1;
+                        }
                     }
                 }
             }
-
-            dscExams.Close();
+            finally
+            {
+                dscExams.Close();
+            }
 
             return seqMakingKernel;
         }
@@ -1019,8 +1028,8 @@ namespace Hippo
         {
             // The write order here is the format that SalvageExams reads back and must stay in
             // step with it. Any exception, such as a null string field, since
-            // BinaryWriter.Write(string) does not accept null, makes the method return null
-            // instead of a partial array.
+            // BinaryWriter.Write(string) does not accept null, goes on to the caller instead of a
+            // partial array.
             BinaryWriter dscExams = null;
 
             try
@@ -1072,7 +1081,7 @@ namespace Hippo
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
             finally
             {
