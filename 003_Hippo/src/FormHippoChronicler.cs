@@ -67,6 +67,8 @@ namespace Hippo
                 sbviewer.Append(eException.Message);
                 sbviewer.Append(Environment.NewLine);
                 sbviewer.Append(eException.StackTrace);
+                MessageBox.Show(sbviewer.ToString(), Messages.TitleSorry,
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -273,7 +275,7 @@ namespace Hippo
         /// <param name="e"></param>
         private void FormHippoChronicler_Resize(object sender, EventArgs e)
         {
-            this.btnClose.Text = string.Format("{0},{1}", this.Width, this.Height);
+            System.Diagnostics.Debug.WriteLine(string.Format("{0},{1}", this.Width, this.Height));
         }
     }
 }

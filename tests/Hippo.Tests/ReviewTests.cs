@@ -32,11 +32,11 @@ namespace Hippo.Tests
         {
             var pathfileExams = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".hippo");
             var pathfileChronicl = Path.ChangeExtension(pathfileExams, Contents.ExtensionChronocl);
-            File.WriteAllLines(pathfileChronicl, new[] { "broken,a,b,c" });
             var exams = HippoExam.Instance();
             exams.TakeChronicl();
             var chronicler = new FormHippoChronicler();
             chronicler.ArrangeChronicler(pathfileExams);
+            File.WriteAllLines(pathfileChronicl, new[] { "broken,a,b,c" });
 
             // 採点と同じ形式の１行: 実施日時,問題数,解答数,正解数
             exams.SinkChronicl(string.Format("{0},{1},{2},{3}", DateTime.Now.ToBinary(), 10, 9, 8));
