@@ -27,7 +27,7 @@ namespace Hippo
 
         #region THEFT行為現出の証跡
 
-        public const string ExtensionChronocl = "hst";
+        public const string ExtensionChronicl = "hst";
 
         #endregion THEFT行為現出の証跡
 
@@ -103,7 +103,7 @@ namespace Hippo
 
         #region ナビゲーションボタン
 
-        public const string NoticeBiginningQues = "試験問題の先頭です。";
+        public const string NoticeBeginningQues = "試験問題の先頭です。";
 
         public const string NoticeNoExhibits = "この試験問題に参考資料はありません。";
 

@@ -29,7 +29,7 @@ namespace Hippo
         /// <summary>
         /// 過去問データを出力するファイルの拡張子「hst」を文字列で表現した定数値です。
         /// </summary>
-        public const string ExtensionChronocl = "hst";
+        public const string ExtensionChronicl = "hst";
 
         /// <summary>
         /// マーセンヌツイスタの数列に用いる定数値です。
@@ -186,7 +186,7 @@ namespace Hippo
         /// <summary>
         /// 添付資料を鑑賞し終え、解答する問題文の直前だという意味の述語部です。
         /// </summary>
-        public const string NoticeBiginningQues = "試験問題の先頭です。";
+        public const string NoticeBeginningQues = "試験問題の先頭です。";
 
         /// <summary>
         /// 添付資料が存在しないという意味の述語部です。
@@ -592,7 +592,7 @@ namespace Hippo
         /// <summary>
         /// 生成済みの状態かを確認するための補助インスタンスです。
         /// </summary>
-        private static object arousingInstance_ = new object();
+        private static object lockInstance_ = new object();
 
         /// <summary>
         /// 試験問題全体の分類名群を格納しています。
@@ -642,7 +642,7 @@ namespace Hippo
         {
             if (exams_ == null)
             {
-                lock (arousingInstance_)
+                lock (lockInstance_)
                 {
                     // The second null check inside the lock matters: two threads can both pass the
                     // outer check, and only the first one to take the lock creates the instance.

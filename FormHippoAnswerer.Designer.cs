@@ -460,7 +460,7 @@ namespace Hippo
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
             this.Text = "試験問題解答 | Hippo System";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormHippoAnswerer_FormClosing);
-            this.Load += new System.EventHandler(this.FormHippoExaminer_Load);
+            this.Load += new System.EventHandler(this.FormHippoAnswerer_Load);
             this.pnlQues.ResumeLayout(false);
             this.pnlQues.PerformLayout();
             this.ResumeLayout(false);

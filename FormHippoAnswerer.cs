@@ -26,7 +26,7 @@ namespace Hippo
             reviewer_ = new FormHippoReviewer();
         }
 
-        private void FormHippoExaminer_Load(object sender, EventArgs e)
+        private void FormHippoAnswerer_Load(object sender, EventArgs e)
         {
             DiagnoseFormBounds();
             reviewer_.ArrangeReviewer();

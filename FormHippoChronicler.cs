@@ -129,14 +129,14 @@ namespace Hippo
 
             // Only 1000 rows are kept. Removing index 1000 repeatedly drops the oldest rows from
             // the bottom.
-            bool failback = (this.viewerChronicl.RowCount > 1000);
+            bool trimmed = (this.viewerChronicl.RowCount > 1000);
             while (this.viewerChronicl.RowCount > 1000)
             {
                 this.viewerChronicl.Rows.RemoveAt(1000);
             }
             // After trimming, the surviving rows are renumbered from RowCount down to 1 top to
             // bottom, so the numbering stays continuous, e.g. 1000 at the top and 1 at the bottom.
-            if (failback) // 並び順を昇順に直して振り直す
+            if (trimmed) // 並び順を昇順に直して振り直す
             {
                 order = this.viewerChronicl.RowCount;
                 foreach (DataGridViewRow row in this.viewerChronicl.Rows)

@@ -15,7 +15,7 @@ namespace Hippo
 
         private static HippoExam exams_ = null;
 
-        private static object arousingInstance_ = new object();
+        private static object lockInstance_ = new object();
 
         #endregion 考試の宣誓{2}
 
@@ -59,7 +59,7 @@ namespace Hippo
         {
             if (exams_ == null)
             {
-                lock (arousingInstance_)
+                lock (lockInstance_)
                 {
                     if (exams_ == null)
                     {
@@ -169,7 +169,7 @@ namespace Hippo
                 textChoice2 = string.Empty;
                 textChoice3 = string.Empty;
                 textChoice4 = string.Empty;
-                int lenghtExhibit;
+                int lengthExhibit;
 
                 while (reader.BaseStream.Position < reader.BaseStream.Length) {
                     HippoQues hippoQues = new HippoQues();
@@ -183,8 +183,8 @@ namespace Hippo
                     textChoice3 = reader.ReadString();
                     textChoice4 = reader.ReadString();
                     hippoQues.Choice(textChoice1, textChoice2, textChoice3, textChoice4);
-                    lenghtExhibit = reader.ReadInt32();
-                    hippoQues.Exhibit = reader.ReadBytes(lenghtExhibit);
+                    lengthExhibit = reader.ReadInt32();
+                    hippoQues.Exhibit = reader.ReadBytes(lengthExhibit);
 
                     poolQuesFull_.Add(hippoQues);
                 };
@@ -397,7 +397,7 @@ namespace Hippo
                     writerExams.Write(value);
                 });
 
-                int lenghtExhibit;
+                int lengthExhibit;
                 foreach (var item in poolQuesFull_) {
                     writerExams.Write(item.Year);
                     writerExams.Write(item.NumQues);
@@ -409,8 +409,8 @@ namespace Hippo
                     writerExams.Write(item.Choice(3));
                     writerExams.Write(item.Choice(4));
 
-                    lenghtExhibit = item.Exhibit.Length;
-                    writerExams.Write(lenghtExhibit);
+                    lengthExhibit = item.Exhibit.Length;
+                    writerExams.Write(lengthExhibit);
                     writerExams.Write(item.Exhibit);
                 }
 

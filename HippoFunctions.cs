@@ -141,8 +141,8 @@ namespace Hippo
                 keyCrypto[keyCrypto.Length - 1] = tempCrypto;
                 Array.Reverse(keyCrypto);
                 // IV
-                int lenghtCrypto = reader.ReadInt32();
-                byte[] ivCrypto = reader.ReadBytes(lenghtCrypto);
+                int lengthIV = reader.ReadInt32();
+                byte[] ivCrypto = reader.ReadBytes(lengthIV);
                 // 読み込んだ順番に復号する為に先頭と末尾要素を入れ替え反転する
                 tempCrypto = ivCrypto[0];
                 ivCrypto[0] = ivCrypto[ivCrypto.Length - 1];
@@ -158,10 +158,10 @@ namespace Hippo
                     - reader.BaseStream.Position];
 
                 // ファイルからファイルサイズ分を読み取って暗号解除する。
-                int n = crypto.Read(bytesPlain, 0, bytesPlain.Length);
+                int lengthPlain = crypto.Read(bytesPlain, 0, bytesPlain.Length);
 
                 // zipファイルの時にずれが発生するので、読み取った分に調整する。
-                Array.Resize(ref bytesPlain, n);
+                Array.Resize(ref bytesPlain, lengthPlain);
 
                 crypto.Close();
                 crypto.Dispose();
@@ -211,7 +211,7 @@ namespace Hippo
 
             try
             {
-                CryptoStream cryptoEncryptSignature = new CryptoStream(
+                CryptoStream crypto = new CryptoStream(
                     writer.BaseStream, encryptor, CryptoStreamMode.Write);
 
                 // 鍵と鍵生成に使ったIVを出力する。
@@ -233,11 +233,11 @@ namespace Hippo
                 writer.Write(aesIV.Length);
                 writer.Write(aesIV);
 
-                cryptoEncryptSignature.Write(valuePlain, 0, valuePlain.Length);
+                crypto.Write(valuePlain, 0, valuePlain.Length);
 
-                cryptoEncryptSignature.Close();
-                cryptoEncryptSignature.Dispose();
-                cryptoEncryptSignature = null;
+                crypto.Close();
+                crypto.Dispose();
+                crypto = null;
                 encryptor.Dispose();
                 encryptor = null;
                 writer.Close();

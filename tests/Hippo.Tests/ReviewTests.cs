@@ -31,7 +31,7 @@ namespace Hippo.Tests
         public void HistoryShowsTheScoredLineAndItsRates()
         {
             var pathfileExams = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".hippo");
-            var pathfileChronicl = Path.ChangeExtension(pathfileExams, Contents.ExtensionChronocl);
+            var pathfileChronicl = Path.ChangeExtension(pathfileExams, Contents.ExtensionChronicl);
             var exams = HippoExam.Instance();
             exams.TakeChronicl();
             var chronicler = new FormHippoChronicler();
