@@ -32,11 +32,11 @@ namespace Hippo
             reviewer_.ArrangeReviewer();
             Int32 count = exams_.CountSelectedQues();
             cboSeqQues.Items.AddRange(Enumerable.Range(1, count).Cast<object>().ToArray());
-            lblTotalQues.Text = string.Format(@"/ {0}", count);
+            lblTotalQues.Text = string.Format(Formats.TotalQues, count);
             viewingCorrect_ = false;
             // Width 2 all but hides the "正解" label column. btnViewCorrect_Click widens it to 22.
-            pnlQues.ColumnStyles[1].Width = 2;
-            btnViewCorrect.Text = "正解を見る";
+            pnlQues.ColumnStyles[1].Width = Columns.WidthHideCorrect;
+            btnViewCorrect.Text = Messages.TextButtonViewingCorrect;
             // Index 0 assumes at least one selected question. With a count of 0 the list is empty
             // and this assignment throws.
             cboSeqQues.SelectedIndex = 0;
@@ -116,7 +116,7 @@ namespace Hippo
         {
             if (posSeqQues_ == 0)
             {
-                MessageBox.Show("試験問題の先頭です。", "申し訳ございません",
+                MessageBox.Show(Messages.NoticeBeginningQues, Messages.TitleSorry,
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
@@ -129,7 +129,7 @@ namespace Hippo
             VanishExhibit();
             if (quesAnswering_ == null || quesAnswering_.Exhibit.Length == 0)
             {
-                MessageBox.Show("この試験問題に参考資料はありません。", "申し訳ございません",
+                MessageBox.Show(Messages.NoticeNoExhibits, Messages.TitleSorry,
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
@@ -167,11 +167,11 @@ namespace Hippo
                 return;
             }
             var sb = new StringBuilder();
-            sb.AppendLine("まだ採点していないようです。");
+            sb.AppendLine(Messages.ConfirmFinishingNoScoring1);
             sb.AppendLine();
-            sb.AppendLine("このまま試験を終了する場合は[OK]を選択してください。");
-            sb.AppendLine("試験を続ける場合は[キャンセル]を選択してください。");
-            if (MessageBox.Show(sb.ToString(), "試験終了の確認",
+            sb.AppendLine(Messages.ConfirmFinishingNoScoring2);
+            sb.AppendLine(Messages.ConfirmFinishingNoScoring3);
+            if (MessageBox.Show(sb.ToString(), Messages.TitleFinishing,
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
             {
                 closeOffensive_ = true;
@@ -197,10 +197,10 @@ namespace Hippo
             lblCorrect2.Text = string.Empty;
             lblCorrect3.Text = string.Empty;
             lblCorrect4.Text = string.Empty;
-            if (quesAnswering_.CorrectShuffled.Contains(1)) lblCorrect1.Text = "正解";
-            if (quesAnswering_.CorrectShuffled.Contains(2)) lblCorrect2.Text = "正解";
-            if (quesAnswering_.CorrectShuffled.Contains(3)) lblCorrect3.Text = "正解";
-            if (quesAnswering_.CorrectShuffled.Contains(4)) lblCorrect4.Text = "正解";
+            if (quesAnswering_.CorrectShuffled.Contains(1)) lblCorrect1.Text = Values.Correct;
+            if (quesAnswering_.CorrectShuffled.Contains(2)) lblCorrect2.Text = Values.Correct;
+            if (quesAnswering_.CorrectShuffled.Contains(3)) lblCorrect3.Text = Values.Correct;
+            if (quesAnswering_.CorrectShuffled.Contains(4)) lblCorrect4.Text = Values.Correct;
             answer1.Checked = false;
             answer2.Checked = false;
             answer3.Checked = false;
@@ -319,14 +319,14 @@ namespace Hippo
             if (viewingCorrect_)
             {
                 viewingCorrect_ = false;
-                btnViewCorrect.Text = "正解を見る";
-                pnlQues.ColumnStyles[1].Width = 2;
+                btnViewCorrect.Text = Messages.TextButtonViewingCorrect;
+                pnlQues.ColumnStyles[1].Width = Columns.WidthHideCorrect;
             }
             else
             {
                 viewingCorrect_ = true;
-                btnViewCorrect.Text = "正解を隠す";
-                pnlQues.ColumnStyles[1].Width = 22;
+                btnViewCorrect.Text = Messages.TextButtonHidingCorrect;
+                pnlQues.ColumnStyles[1].Width = Columns.WidthViewCorrect;
             }
             ModifyColor();
         }
@@ -339,7 +339,7 @@ namespace Hippo
         private void ModifyColor()
         {
             Color color;
-            if (viewingCorrect_) color = ColorTranslator.FromOle(0XD8CECE);
+            if (viewingCorrect_) color = ColorTranslator.FromOle(Values.ColorLabelBack);
             else color = SystemColors.Control;
             lblCorrect1.BackColor = SystemColors.Control;
             lblCorrect2.BackColor = SystemColors.Control;

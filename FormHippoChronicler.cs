@@ -22,22 +22,22 @@ namespace Hippo
             this.exams_ = HippoExam.Instance();
 
             // テキストボックスの「右寄せ」設定
-            this.viewerChronicl.Columns["txtNumChronicl"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.viewerChronicl.Columns["txtTotalQues"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.viewerChronicl.Columns["txtNumAnswer"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.viewerChronicl.Columns["txtNumCorrect"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.viewerChronicl.Columns["txtRateCorrect1"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.viewerChronicl.Columns["txtRateCorrect2"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.viewerChronicl.Columns["txtNumChronicl"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.viewerChronicl.Columns["txtTotalQues"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.viewerChronicl.Columns["txtNumAnswer"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.viewerChronicl.Columns["txtNumCorrect"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.viewerChronicl.Columns["txtRateCorrect1"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.viewerChronicl.Columns["txtRateCorrect2"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.viewerChronicl.Columns[Columns.NumChronicl].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.viewerChronicl.Columns[Columns.TotalQues].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.viewerChronicl.Columns[Columns.NumAnswer].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.viewerChronicl.Columns[Columns.NumCorrect].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.viewerChronicl.Columns[Columns.RateCorrect1].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.viewerChronicl.Columns[Columns.RateCorrect2].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.viewerChronicl.Columns[Columns.NumChronicl].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.viewerChronicl.Columns[Columns.TotalQues].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.viewerChronicl.Columns[Columns.NumAnswer].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.viewerChronicl.Columns[Columns.NumCorrect].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.viewerChronicl.Columns[Columns.RateCorrect1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.viewerChronicl.Columns[Columns.RateCorrect2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
             // 表示形式を整える
-            this.viewerChronicl.Columns["txtRateCorrect1"].DefaultCellStyle.Format = "P2";
-            this.viewerChronicl.Columns["txtRateCorrect2"].DefaultCellStyle.Format = "P2";
+            this.viewerChronicl.Columns[Columns.RateCorrect1].DefaultCellStyle.Format = "P2";
+            this.viewerChronicl.Columns[Columns.RateCorrect2].DefaultCellStyle.Format = "P2";
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace Hippo
         {
             try
             {
-                string pathfileChronicl = Path.ChangeExtension(pathfileExam, "hst");
+                string pathfileChronicl = Path.ChangeExtension(pathfileExam, Contents.ExtensionChronicl);
                 string[] poolChronicl = this.exams_.SalvageChronicl(Path.Combine(pathfileChronicl));
                 // A null or empty pool leaves the grid untouched, so no row is selected.
                 if ((poolChronicl != null) && (poolChronicl.Length > 0))
@@ -101,7 +101,7 @@ namespace Hippo
                     // denominator shows 0 instead of dividing.
                     if (numQues != 0)
                     {
-                        rateCorrect1 = (double)numCorrect / (double)numQues;
+                        rateCorrect1 = (double)numCorrect / numQues;
                     }
                     else
                     {
@@ -110,7 +110,7 @@ namespace Hippo
 
                     if (numAnswer != 0)
                     {
-                        rateCorrect2 = (double)numCorrect / (double)numAnswer;
+                        rateCorrect2 = (double)numCorrect / numAnswer;
                     }
                     else
                     {
@@ -129,10 +129,10 @@ namespace Hippo
 
             // Only 1000 rows are kept. Removing index 1000 repeatedly drops the oldest rows from
             // the bottom.
-            bool trimmed = (this.viewerChronicl.RowCount > 1000);
-            while (this.viewerChronicl.RowCount > 1000)
+            bool trimmed = (this.viewerChronicl.RowCount > Values.LimitChronicl);
+            while (this.viewerChronicl.RowCount > Values.LimitChronicl)
             {
-                this.viewerChronicl.Rows.RemoveAt(1000);
+                this.viewerChronicl.Rows.RemoveAt(Values.LimitChronicl);
             }
             // After trimming, the surviving rows are renumbered from RowCount down to 1 top to
             // bottom, so the numbering stays continuous, e.g. 1000 at the top and 1 at the bottom.
@@ -141,7 +141,7 @@ namespace Hippo
                 order = this.viewerChronicl.RowCount;
                 foreach (DataGridViewRow row in this.viewerChronicl.Rows)
                 {
-                    row.Cells["txtNumChronicl"].Value = order--;
+                    row.Cells[Columns.NumChronicl].Value = order--;
                 }
             }
 
@@ -251,10 +251,10 @@ namespace Hippo
             }
 
             // 降順に並び替える
-            this.viewerChronicl.Sort(this.viewerChronicl.Columns["txtNumChronicl"], ListSortDirection.Descending);
+            this.viewerChronicl.Sort(this.viewerChronicl.Columns[Columns.NumChronicl], ListSortDirection.Descending);
 
             // Row 0 holds the highest No. because of the descending sort just above.
-            return int.Parse(this.viewerChronicl["txtNumChronicl", 0].Value.ToString());
+            return int.Parse(this.viewerChronicl[Columns.NumChronicl, 0].Value.ToString());
         }
 
         /// <summary>

@@ -31,10 +31,10 @@ namespace Hippo
 
             this.exam_ = HippoExam.Instance();
 
-            this.reviewerAnswer.Columns["txtSeqQues"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.reviewerAnswer.Columns["txtAnswer"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.reviewerAnswer.Columns["txtCorrect"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.reviewerAnswer.Columns["txtErrata"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            this.reviewerAnswer.Columns[Columns.SeqQues].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.reviewerAnswer.Columns[Columns.Answer].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            this.reviewerAnswer.Columns[Columns.Correct].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            this.reviewerAnswer.Columns[Columns.Errata].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace Hippo
 
             foreach (DataGridViewRow row in this.reviewerAnswer.Rows)
             {
-                seqQues = (int)row.Cells["txtSeqQues"].Value;
+                seqQues = (int)row.Cells[Columns.SeqQues].Value;
 
                 // No. is 1-based, and the favorited list is indexed from 0.
                 ques = this.exam_.SalvageQuesFavorited(seqQues - 1);
@@ -117,19 +117,19 @@ namespace Hippo
                     {
                     }
                 }
-                row.Cells["chkLater"].Value = ques.Later;
+                row.Cells[Columns.Later].Value = ques.Later;
                 // Answer 0 means unanswered. It is shown as "-", and scoring relies on that exact
                 // text to skip the row.
                 if (ques.Answer == 0)
                 {
-                    answer = "-";
+                    answer = Values.Hiding;
                     this.answered_ = false;
                 }
                 else
                 {
                     answer = ques.Answer.ToString();
                 }
-                row.Cells["txtAnswer"].Value = answer;
+                row.Cells[Columns.Answer].Value = answer;
                 row.Resizable = DataGridViewTriState.False; // 行のリサイズ停止
             }
         }
@@ -153,11 +153,11 @@ namespace Hippo
 
             foreach (DataGridViewRow row in this.reviewerAnswer.Rows)
             {
-                seqQues = (int)row.Cells["txtSeqQues"].Value;
+                seqQues = (int)row.Cells[Columns.SeqQues].Value;
 
                 // A direct bool cast, so every row must hold a bool in chkLater; Load sets it from
                 // ques.Later.
-                later = (bool)row.Cells["chkLater"].Value;
+                later = (bool)row.Cells[Columns.Later].Value;
                 this.exam_.SalvageQuesFavorited(seqQues - 1).Later = later;
             }
 
@@ -179,19 +179,19 @@ namespace Hippo
             StringBuilder sb = new StringBuilder();
             if (this.answered_)
             {
-                sb.AppendLine("解答の見直しはもうお済みでしょうか?");
+                sb.AppendLine(Messages.ConfirmScoringAllAnswered1);
                 sb.AppendLine();
-                sb.AppendLine("解答を確定して採点する場合は[OK]を選択してください。");
-                sb.AppendLine("まだお済みでない場合は[キャンセル]を選択してください。");
+                sb.AppendLine(Messages.ConfirmScoringAllAnswered2);
+                sb.AppendLine(Messages.ConfirmScoringAllAnswered3);
             }
             else // 未解答の問題があるとき
             {
-                sb.AppendLine("まだ解答していない問題があるようです。");
+                sb.AppendLine(Messages.ConfirmScoringInAnswer1);
                 sb.AppendLine();
-                sb.AppendLine("このまま採点する場合は[OK]を選択してください。");
-                sb.AppendLine("解答を続ける場合は[キャンセル]を選択してください。");
+                sb.AppendLine(Messages.ConfirmScoringInAnswer2);
+                sb.AppendLine(Messages.ConfirmScoringInAnswer3);
             }
-            DialogResult confirm = MessageBox.Show(sb.ToString(), "採点開始の確認",
+            DialogResult confirm = MessageBox.Show(sb.ToString(), Messages.TitleScoring,
                 MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
             if (confirm == DialogResult.Cancel)
                 return;
@@ -205,12 +205,12 @@ namespace Hippo
             int numAnswer = 0, numCorrect = 0;
             foreach (DataGridViewRow row in this.reviewerAnswer.Rows)
             {
-                answer = row.Cells["txtAnswer"].Value.ToString();
-                correct = row.Cells["txtCorrectHide"].Value.ToString();
+                answer = row.Cells[Columns.Answer].Value.ToString();
+                correct = row.Cells[Columns.CorrectHide].Value.ToString();
 
-                if (answer == "-")
+                if (answer == Values.Hiding)
                 {
-                    errata = "-";
+                    errata = Values.Hiding;
                 }
                 else
                 {
@@ -220,14 +220,14 @@ namespace Hippo
                     if (correct.Split(',').Contains(answer))
                     {
                         numCorrect++;
-                        errata = "○";
+                        errata = Values.Right;
                     }
                     else
-                        errata = "×";
+                        errata = Values.Wrong;
                 }
 
-                row.Cells["txtCorrect"].Value = correct;
-                row.Cells["txtErrata"].Value = errata;
+                row.Cells[Columns.Correct].Value = correct;
+                row.Cells[Columns.Errata].Value = errata;
             }
 
             // 履歴に記録する
@@ -239,38 +239,38 @@ namespace Hippo
             // unanswered questions lower it. For 8 correct of 10 it is 0.80, shown as 80.00%. An
             // empty list gives 0.
             if (this.reviewerAnswer.RowCount != 0)
-                rateCorrect = (double)numCorrect / (double)(this.reviewerAnswer.RowCount);
+                rateCorrect = (double)numCorrect / this.reviewerAnswer.RowCount;
             else
                 rateCorrect = 0.0;
 
             sb.Clear();
-            sb.AppendLine(string.Format("問題数:{0}問、正解数:{1}問、正解率:{2:P2}でした。",
+            sb.AppendLine(string.Format(Messages.ConfirmScored1,
                 this.reviewerAnswer.RowCount, numCorrect, rateCorrect));
             sb.AppendLine();
-            sb.AppendLine("解答画面に戻る場合は[OK]を選択してください。");
-            sb.AppendLine("採点画面のままにする場合は[キャンセル]を選択してください。");
+            sb.AppendLine(Messages.ConfirmScoredFollowing1);
+            sb.AppendLine(Messages.ConfirmScoredFollowing2);
 
             string rateCited;
             // Thresholds are checked from the top down, so each band takes rates from its value up
             // to the next one, e.g. 0.85 falls in the 0.8 band.
             if (rateCorrect >= 0.95)
-                rateCited = "すばらしい!!もう何も言うことはありません。";
+                rateCited = Messages.TitleEvaluation95;
             else if (rateCorrect >= 0.9)
-                rateCited = "完璧に近い仕上がりです。さすがです。";
+                rateCited = Messages.TitleEvaluation90;
             else if (rateCorrect >= 0.8)
-                rateCited = "十分な出来です。確実にいきましょう。";
+                rateCited = Messages.TitleEvaluation80;
             else if (rateCorrect >= 0.7)
-                rateCited = "なかなかよいです。年度によってはいけます。";
+                rateCited = Messages.TitleEvaluation70;
             else if (rateCorrect >= 0.6)
-                rateCited = "もう一皮剥ければ確実にいけます。";
+                rateCited = Messages.TitleEvaluation60;
             else if (rateCorrect >= 0.5)
-                rateCited = "ひらめけばいける可能性があります。";
+                rateCited = Messages.TitleEvaluation50;
             else if (rateCorrect >= 0.4)
-                rateCited = "好みを見つけてみましょう。";
+                rateCited = Messages.TitleEvaluation40;
             else if (rateCorrect >= 0.3)
-                rateCited = "確率論的に忠実な感じです。";
+                rateCited = Messages.TitleEvaluation30;
             else
-                rateCited = "まだまだこれからです。";
+                rateCited = Messages.TitleEvaluation00;
 
             DialogResult resultDlg = MessageBox.Show(sb.ToString(), rateCited,
                 MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
@@ -313,7 +313,7 @@ namespace Hippo
 
             // The chosen question number is passed to the caller through SeqQues, and Back then
             // closes the window.
-            this.SeqQues = (int)this.reviewerAnswer["txtSeqQues", e.RowIndex].Value;
+            this.SeqQues = (int)this.reviewerAnswer[Columns.SeqQues, e.RowIndex].Value;
             this.btnBack.PerformClick();
         }
     }
