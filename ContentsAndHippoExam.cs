@@ -1079,10 +1079,6 @@ namespace Hippo
                 // writer and its stream.
                 return ((MemoryStream)dscExams.BaseStream).ToArray();
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 dscExams.Close();

@@ -416,9 +416,6 @@ namespace Hippo
 
                 return ((MemoryStream) writerExams.BaseStream).ToArray();
             }
-            catch (Exception) {
-                throw;
-            }
             finally {
                 writerExams.Close();
             }
